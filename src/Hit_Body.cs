@@ -2,20 +2,20 @@ using UnityEngine;
 
 public class Hit_Body : AS_BulletHiter {
 	
-	private int bulet;
+	private int hitCount;
 	
 
 	public override void OnHit (RaycastHit hit, AS_Bullet bullet) {
 
-		bulet ++;
+		hitCount ++;
 
 		// Only every third hit acts; earlier hits just count.
-		if(bulet == 3 )
+		if(hitCount == 3 )
 		{
 		
 		// Without Status no damage is dealt, but animation, sound and reset still run.
 		if(RootObject.GetComponent<Status>()){
-			Debug.Log(" bulet is =  " + bulet);
+			Debug.Log(" bulet is =  " + hitCount);
 			
 			RootObject.GetComponent<Status>().ApplyDamage(bullet.Damage, bullet.transform.forward * bullet.HitForce, Random.Range(0, 2));
 			
@@ -38,8 +38,8 @@ public class Hit_Body : AS_BulletHiter {
 
 			Debug.Log ("hit name is = " + hit);
 
-			Debug.Log ("hit name is = " + bulet);
-			bulet = 0;
+			Debug.Log ("hit name is = " + hitCount);
+			hitCount = 0;
 
 		}
 	
